@@ -2,17 +2,6 @@ namespace UniaoSped
 {
     partial class FPrincipal
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
