@@ -73,20 +73,20 @@ namespace UniaoSped
         private static DataTable ConvertDataViewToDataTable(DataView obDataView)
         {
             DataTable table = obDataView.Table.Clone();
-            int num = 0;
-            string[] strArray = new string[table.Columns.Count];
+            int indice = 0;
+            string[] nomesColunas = new string[table.Columns.Count];
             foreach (DataColumn column in table.Columns)
             {
-                strArray[num++] = column.ColumnName;
+                nomesColunas[indice++] = column.ColumnName;
             }
             IEnumerator enumerator = obDataView.GetEnumerator();
             while (enumerator.MoveNext())
             {
                 DataRowView current = (DataRowView)enumerator.Current;
                 DataRow row = table.NewRow();
-                foreach (string str in strArray)
+                foreach (string nomeColuna in nomesColunas)
                 {
-                    row[str] = current[str];
+                    row[nomeColuna] = current[nomeColuna];
                 }
                 table.Rows.Add(row);
             }
@@ -190,11 +190,11 @@ namespace UniaoSped
         {
             Regex regex = new Regex("\r\n");
             StreamReader reader = new StreamReader(salvoEm, System.Text.Encoding.GetEncoding("ISO-8859-1"));
-            int num;
+            int totalLinhas;
             try
             {
                 string input = reader.ReadToEnd();
-                num = Convert.ToInt32(regex.Matches(input).Count + 1);
+                totalLinhas = Convert.ToInt32(regex.Matches(input).Count + 1);
             }
             finally
             {
@@ -204,7 +204,7 @@ namespace UniaoSped
                     reader.Close();
                 }
             }
-            return num;
+            return totalLinhas;
         }
 
         public static bool senhaValida(string pSenha)
@@ -225,16 +225,16 @@ namespace UniaoSped
 
         public static bool colEstaNoArray(int col, int[] Lista)
         {
-            bool flag = false;
-            foreach (int num in Lista)
+            bool encontrado = false;
+            foreach (int item in Lista)
             {
-                if (col == num)
+                if (col == item)
                 {
-                    flag = true;
+                    encontrado = true;
                     break;
                 }
             }
-            return flag;
+            return encontrado;
         }
 
         public static string tirarAcento(string palavra) //Recebe como parametro uma string com ou sem acentos
