@@ -194,7 +194,7 @@ namespace UniaoSped
             try
             {
                 string input = reader.ReadToEnd();
-                totalLinhas = Convert.ToInt32(regex.Matches(input).Count + 1);
+                totalLinhas = regex.Matches(input).Count + 1;
             }
             finally
             {
